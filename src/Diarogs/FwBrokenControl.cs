@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace assistant_tool_v2.Diarogs
+{
+    public partial class FwBrokenControl : UserControl
+    {
+        public FwBrokenControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// This moves to model number entry. The page disposes itself after the next page is shown.
+        /// </summary>
+        private void fwUpdateButton_Click(object sender, EventArgs e)
+        {
+            var parentForm = (Diarogs.DiarogForm)ParentForm;
+            parentForm.ShowPage(DialogPageIndex.FwBrokenEnterSerial);
+            this.Dispose(true);
+        }
+
+        private void connectionCanceleButton_Click(object sender, EventArgs e)
+        {
+            ParentForm?.Dispose();
+        }
+    }
+}

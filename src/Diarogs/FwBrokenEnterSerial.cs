@@ -1,0 +1,42 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace assistant_tool_v2.Diarogs
+{
+    public partial class FwBrokenEnterSerial : UserControl
+    {
+        public FwBrokenEnterSerial()
+        {
+            InitializeComponent();
+        }
+
+        private void FwBrokenEnterSerial_Load(object sender, EventArgs e)
+        {
+            serialNumTextBox.Focus();
+        }
+
+        private void FwUpdateButton_Click(object sender, EventArgs e)
+        {
+            // The pattern is not anchored, so any text containing "11S-BXE" and three digits
+            // passes. The whole text is stored. The underscore form is rejected.
+            if (Regex.IsMatch(serialNumTextBox.Text, @"11S-BXE\d{3}(-.*|)"))
+            {
+                MainForm.ModelNumber = serialNumTextBox.Text;
+                
+                var parentForm = (Diarogs.DiarogForm)ParentForm;
+                parentForm.ShowPage(DialogPageIndex.FwUpdate);
+                this.Dispose(true);
+                return;
+            }
+
+            MessageBox.Show("型番は銘板シールにある11S-から始まる文字列です。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            serialNumTextBox.Focus();
+        }
+
+        private void ConnectionCanceleButton_Click(object sender, EventArgs e)
+        {
+            ParentForm?.Dispose();
+        }
+    }
+}
