@@ -73,10 +73,10 @@ namespace assistant_tool_v2
             this.baseTableLayoutPanel.Name = "baseTableLayoutPanel";
             this.baseTableLayoutPanel.RowCount = 3;
             this.baseTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 64F));
-            this.baseTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 105F));
-            this.baseTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
+            this.baseTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 210F));
+            this.baseTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 526F));
             this.baseTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.baseTableLayoutPanel.Size = new System.Drawing.Size(496, 161);
+            this.baseTableLayoutPanel.Size = new System.Drawing.Size(1008, 800);
             this.baseTableLayoutPanel.TabIndex = 0;
             // 
             // configImportButton
@@ -102,12 +102,12 @@ namespace assistant_tool_v2
             this.sensorTabControl.Controls.Add(this.magneTabPage);
             this.sensorTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sensorTabControl.ItemSize = new System.Drawing.Size(87, 18);
-            this.sensorTabControl.Location = new System.Drawing.Point(0, 169);
+            this.sensorTabControl.Location = new System.Drawing.Point(0, 274);
             this.sensorTabControl.Margin = new System.Windows.Forms.Padding(0);
             this.sensorTabControl.Name = "sensorTabControl";
             this.sensorTabControl.Padding = new System.Drawing.Point(0, 0);
             this.sensorTabControl.SelectedIndex = 0;
-            this.sensorTabControl.Size = new System.Drawing.Size(496, 25);
+            this.sensorTabControl.Size = new System.Drawing.Size(1008, 526);
             this.sensorTabControl.TabIndex = 15;
             this.sensorTabControl.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.sensorTabControl_DrawItem);
             // 
@@ -189,15 +189,11 @@ namespace assistant_tool_v2
             // 
             this.magneTabPage.BackgroundImage = global::assistant_tool_v2.Properties.Resources.magne;
             this.magneTabPage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.magneTabPage.Controls.Add(this.CommunicationsettingsGroupBox);
-            this.magneTabPage.Controls.Add(this.sensorLogEraseButton);
-            this.magneTabPage.Controls.Add(this.exportButton);
             this.magneTabPage.Controls.Add(this.label3);
-            this.magneTabPage.Controls.Add(this.commonSettingsGroupBox);
             this.magneTabPage.Location = new System.Drawing.Point(4, 22);
             this.magneTabPage.Name = "magneTabPage";
             this.magneTabPage.Padding = new System.Windows.Forms.Padding(3);
-            this.magneTabPage.Size = new System.Drawing.Size(488, 0);
+            this.magneTabPage.Size = new System.Drawing.Size(1000, 500);
             this.magneTabPage.TabIndex = 3;
             this.magneTabPage.Text = "磁気センサー";
             this.magneTabPage.UseVisualStyleBackColor = true;
@@ -207,7 +203,7 @@ namespace assistant_tool_v2
             this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.label3.AutoSize = true;
             this.label3.ForeColor = System.Drawing.Color.Gray;
-            this.label3.Location = new System.Drawing.Point(336, -15);
+            this.label3.Location = new System.Drawing.Point(848, 485);
             this.label3.Margin = new System.Windows.Forms.Padding(848, 485, 0, 0);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(0, 12);
@@ -217,7 +213,7 @@ namespace assistant_tool_v2
             // 
             this.CommunicationsettingsGroupBox.Controls.Add(this.OffLineRecordPeriodComboBox);
             this.CommunicationsettingsGroupBox.Controls.Add(this.OffLineRecordPeriodLabel);
-            this.CommunicationsettingsGroupBox.Location = new System.Drawing.Point(51, 312);
+            this.CommunicationsettingsGroupBox.Location = new System.Drawing.Point(496, 108);
             this.CommunicationsettingsGroupBox.Name = "CommunicationsettingsGroupBox";
             this.CommunicationsettingsGroupBox.Size = new System.Drawing.Size(485, 99);
             this.CommunicationsettingsGroupBox.TabIndex = 12;
@@ -251,14 +247,11 @@ namespace assistant_tool_v2
             // 
             // commonSettingsGroupBox
             // 
-            this.commonSettingsGroupBox.Controls.Add(this.configImportButton);
             this.commonSettingsGroupBox.Controls.Add(this.measureIntervalNumericUpDown);
             this.commonSettingsGroupBox.Controls.Add(this.cyclicMeasureCheckBox);
-            this.commonSettingsGroupBox.Controls.Add(this.stopButton);
             this.commonSettingsGroupBox.Controls.Add(this.measureIntervalLimitLabel);
-            this.commonSettingsGroupBox.Controls.Add(this.startButton);
             this.commonSettingsGroupBox.Controls.Add(this.measureIntervalLabel);
-            this.commonSettingsGroupBox.Location = new System.Drawing.Point(3, 194);
+            this.commonSettingsGroupBox.Location = new System.Drawing.Point(496, 3);
             this.commonSettingsGroupBox.Name = "commonSettingsGroupBox";
             this.commonSettingsGroupBox.Size = new System.Drawing.Size(509, 99);
             this.commonSettingsGroupBox.TabIndex = 11;
@@ -336,15 +329,20 @@ namespace assistant_tool_v2
             this.buttonTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 64F));
             this.buttonTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.buttonTableLayoutPanel.Controls.Add(this.connectButton, 0, 0);
-            this.buttonTableLayoutPanel.Controls.Add(this.powerOffButton, 1, 0);
-            this.buttonTableLayoutPanel.Controls.Add(this.logExportButton, 2, 0);
-            this.buttonTableLayoutPanel.Controls.Add(this.fwUpdateButton, 3, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.configImportButton, 1, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.startButton, 2, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.stopButton, 3, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.powerOffButton, 4, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.exportButton, 5, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.logExportButton, 6, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.sensorLogEraseButton, 7, 0);
+            this.buttonTableLayoutPanel.Controls.Add(this.fwUpdateButton, 8, 0);
             this.buttonTableLayoutPanel.Location = new System.Drawing.Point(0, 0);
             this.buttonTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
             this.buttonTableLayoutPanel.Name = "buttonTableLayoutPanel";
             this.buttonTableLayoutPanel.RowCount = 1;
             this.buttonTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 64F));
-            this.buttonTableLayoutPanel.Size = new System.Drawing.Size(496, 64);
+            this.buttonTableLayoutPanel.Size = new System.Drawing.Size(1008, 64);
             this.buttonTableLayoutPanel.TabIndex = 0;
             // 
             // fwUpdateButton
@@ -465,15 +463,18 @@ namespace assistant_tool_v2
             // 
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 122F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 515F));
             this.tableLayoutPanel1.Controls.Add(this.connectionStatusLabel, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.commonSettingsGroupBox, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.CommunicationsettingsGroupBox, 1, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 64);
             this.tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 1;
+            this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(496, 105);
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(1008, 210);
             this.tableLayoutPanel1.TabIndex = 16;
             // 
             // connectionStatusLabel
@@ -484,7 +485,8 @@ namespace assistant_tool_v2
             this.connectionStatusLabel.Location = new System.Drawing.Point(0, 0);
             this.connectionStatusLabel.Margin = new System.Windows.Forms.Padding(0);
             this.connectionStatusLabel.Name = "connectionStatusLabel";
-            this.connectionStatusLabel.Size = new System.Drawing.Size(374, 105);
+            this.tableLayoutPanel1.SetRowSpan(this.connectionStatusLabel, 2);
+            this.connectionStatusLabel.Size = new System.Drawing.Size(493, 210);
             this.connectionStatusLabel.TabIndex = 10;
             this.connectionStatusLabel.Text = "未接続";
             this.connectionStatusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -494,11 +496,11 @@ namespace assistant_tool_v2
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.AliceBlue;
-            this.ClientSize = new System.Drawing.Size(496, 161);
+            this.ClientSize = new System.Drawing.Size(1008, 800);
             this.Controls.Add(this.baseTableLayoutPanel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.MaximumSize = new System.Drawing.Size(512, 200);
-            this.MinimumSize = new System.Drawing.Size(512, 200);
+            this.MaximumSize = new System.Drawing.Size(1024, 839);
+            this.MinimumSize = new System.Drawing.Size(1024, 839);
             this.Name = "MainForm";
             this.Text = "Form1";
             this.Load += new System.EventHandler(this.MainForm_Load);

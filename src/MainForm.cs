@@ -316,7 +316,7 @@ namespace assistant_tool_v2
         /// <param name="e"></param>
         private void MainForm_ResizeEnd(object sender, EventArgs e)
         {
-            // ResizeEnd also fires after the window is moved, and the size is fixed at 512x200.
+            // ResizeEnd also fires after the window is moved, and the size is fixed at 1024x839.
             // This forces the owner-drawn tabs and the strip beside them to repaint.
             Refresh();
         }
