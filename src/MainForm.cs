@@ -184,9 +184,9 @@ namespace assistant_tool_v2
                 serialPortCheckTimer.Stop();
 
             // The timer is stopped above when unconnected, but this tick still goes on to check
-            // the port. Disconnection is detected only by the port name vanishing from the
-            // system's list of port names.
-            if (SerialPort.GetPortNames().Contains(SerialController.PortName) == false)
+            // the port. Disconnection is detected by the port name vanishing from the system's
+            // list of port names and from the device files (Mono lists ports by path only).
+            if (SerialPort.GetPortNames().Contains(SerialController.PortName) == false && System.IO.File.Exists(SerialController.PortName) == false)
             {
                 // Stop before the message box, because a Windows Forms timer keeps ticking during
                 // the box's modal loop and would raise the same box again.
