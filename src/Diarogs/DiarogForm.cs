@@ -48,6 +48,9 @@ namespace assistant_tool_v2.Diarogs
             // DialogUnclosable is static and shared by every DiarogForm. It starts true here, and
             // each page's Load or background work then sets it.
             DialogUnclosable = true;
+            // Mono leaves the main form disabled when a modal dialog is disposed rather than
+            // closed, and the pages close the dialog by disposing it.
+            this.Disposed += (s, ev) => { if (MainForm.mainForm != null) MainForm.mainForm.Enabled = true; };
             this.ShowPage(this.PageIndex);
         }
 
