@@ -443,8 +443,8 @@ namespace assistant_tool_v2
         //設定書き込みボタン押下時イベント
         private void configImportButton_Click(object sender, EventArgs e)
         {
-            //未接続モードならば、設定書き込み画面を表示
-            if (CarentAppMode == AppMode.UnConnected)
+            //ロガーモードならば、設定書き込み画面を表示
+            if (CarentAppMode == AppMode.LoggerMode)
             {
                 Form diarog = new DiarogForm(DialogPageIndex.ConfigImport) { StartPosition = FormStartPosition.CenterParent };
                 diarog.ShowDialog();
