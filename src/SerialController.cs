@@ -73,7 +73,8 @@ namespace assistant_tool_v2
                     if (bytesToRead != 0) break;
                 }
                 var readBuffer = new byte[bytesToRead];
-                Port.Read(readBuffer, 0, bytesToRead);
+                // Mono's Read waits for data even when asked for no bytes, so an empty read is skipped.
+                if (bytesToRead != 0) Port.Read(readBuffer, 0, bytesToRead);
                 res = Encoding.GetEncoding("ASCII").GetString(readBuffer).Replace("\0", "");//nullはあとで加工しやすい
             }
             return res;

@@ -95,6 +95,37 @@ namespace assistant_tool_v2.Tests
             return caption + ": " + text;
         }
 
+        /// <summary>Opens a dialog page as MainForm's buttons do, without waiting for it to close.</summary>
+        public static DiarogForm Open(DialogPageIndex page, string title)
+        {
+            Post(() => new DiarogForm(page) { StartPosition = FormStartPosition.CenterParent }.ShowDialog());
+            return WaitDialog(title);
+        }
+
+        /// <summary>Connects to a logger through the program's connect sequence.</summary>
+        public static void Connect(Logger logger)
+        {
+            SerialController.PortName = logger.Port;
+            WaitClosed(Open(DialogPageIndex.ConnectionSequence, "接続中..."));
+        }
+
+        /// <summary>Answers the open or save file dialog with a path (null cancels it).</summary>
+        public static void PickFile(string path)
+        {
+            Form picker = WaitFor(() => OpenForms().FirstOrDefault(f => f.GetType().Name == "DialogForm"), "file dialog", 30000);
+            Run(() =>
+            {
+                var buttons = All(picker).OfType<Button>().ToList();
+                if (path == null)
+                {
+                    buttons.Single(b => b.Text == "Cancel").PerformClick();
+                    return;
+                }
+                All(picker).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = path;
+                buttons.Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
         /// <summary>Texts of the visible labels in a dialog.</summary>
         public static string Labels(Control parent) =>
             Run(() => string.Join("|", All(parent).OfType<Label>().Where(l => l.Visible && l.Text != "").Select(l => l.Text)));
@@ -139,6 +170,8 @@ namespace assistant_tool_v2.Tests
 
         public void Dispose()
         {
+            // The pulled-cable check would restart the test runner once the link is gone.
+            if (MainForm.mainForm != null) Ui.Run(() => MainForm.serialPortCheckTimer.Stop());
             Stop();
             File.Delete(Port + ".pnp");
             File.Delete(errLog);
