@@ -172,7 +172,8 @@ namespace assistant_tool_v2.Diarogs
                     configImportProgressBar.MarqueeAnimationSpeed = 0;
                 }));
 
-                MessageBox.Show(ex.Message, "動作設定書き込み失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Mono's Invoke wraps what ConfigEncode throws; the message shown is the original one.
+                MessageBox.Show(ex.GetBaseException().Message, "動作設定書き込み失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Invoke(new MethodInvoker(() =>
                 {
                     this.ParentForm?.Dispose();

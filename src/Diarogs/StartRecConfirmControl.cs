@@ -207,7 +207,8 @@ namespace assistant_tool_v2.Diarogs
             {
                 this.Invoke((MethodInvoker)(() => { startRecProgressBar.MarqueeAnimationSpeed = 0; }));
 
-                MessageBox.Show(exc.Message, "記録開始失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Mono's Invoke wraps what ConfigEncode throws; the message shown is the original one.
+                MessageBox.Show(exc.GetBaseException().Message, "記録開始失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 // The dialog closes on failure, and finally still runs afterwards.
                 this.Invoke((MethodInvoker)(() => { this.ParentForm?.Dispose();  }));
