@@ -7,4 +7,4 @@ gcc -shared -fPIC -O2 -o stubs/modemlines.so stubs/modemlines.c -ldl
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cd tests/bin/Debug/net48
 xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$OLDPWD/stubs/modemlines.so" \
-    mono "$runner" assistant_tool_v2.Tests.dll -parallel none -noshadow "$@"
+    mono "$runner" assistant_tool_v2.Tests.dll -parallel none -noshadow -noappdomain "$@"

@@ -19,6 +19,12 @@ namespace assistant_tool_v2.Tests
     {
         static readonly object Gate = new object();
         static MainForm form;
+        /// <summary>Message boxes and file dialogs already answered: Mono may still list them as visible.</summary>
+        static readonly List<Form> Answered = new List<Form>();
+
+        /// <summary>The status text and mode the program started with.</summary>
+        public static string StatusAtStart { get; private set; }
+        public static AppMode ModeAtStart { get; private set; }
 
         public static MainForm Form
         {
@@ -39,6 +45,8 @@ namespace assistant_tool_v2.Tests
                         thread.Start();
                         Assert.True(started.WaitOne(30000), "MainForm did not load");
                         form = MainForm.mainForm;
+                        StatusAtStart = form.connectionStatusLabel.Text;
+                        ModeAtStart = MainForm.CarentAppMode;
                         // MainForm_Shown opens the 端末選択 dialog by itself.
                         Close(WaitDialog("端末選択"));
                     }
@@ -47,10 +55,21 @@ namespace assistant_tool_v2.Tests
             }
         }
 
-        /// <summary>Runs f on the UI thread and returns its result.</summary>
-        public static T Run<T>(Func<T> f) => (T)Form.Invoke(f);
+        /// <summary>Runs f on the UI thread and returns its result (Mono wraps what it throws).</summary>
+        public static T Run<T>(Func<T> f)
+        {
+            try
+            {
+                return (T)Form.Invoke(f);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
 
-        public static void Run(Action a) => Form.Invoke(a);
+        public static void Run(Action a) => Run(() => { a(); return 0; });
 
         /// <summary>Starts a (modal) action on the UI thread without waiting for it.</summary>
         public static void Post(Action a) => Form.BeginInvoke(a);
@@ -88,10 +107,18 @@ namespace assistant_tool_v2.Tests
         /// </summary>
         public static string MessageBox(int timeoutMs = 60000)
         {
-            Form box = WaitFor(() => OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"), "message box", timeoutMs);
+            Form box = WaitFor(() => OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated && !Answered.Contains(f)), "message box", timeoutMs);
+            Answered.Add(box);
             string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-            string caption = (string)box.Invoke((Func<string>)(() => box.Text));
-            box.Invoke((Action)(() => box.Close()));
+            string caption = box.Text;
+            try
+            {
+                box.Invoke((Action)(() => box.Close()));
+            }
+            catch (InvalidOperationException)
+            {
+                Run(() => box.Close());
+            }
             return caption + ": " + text;
         }
 
@@ -109,20 +136,16 @@ namespace assistant_tool_v2.Tests
             WaitClosed(Open(DialogPageIndex.ConnectionSequence, "接続中..."));
         }
 
-        /// <summary>Answers the open or save file dialog with a path (null cancels it).</summary>
+        /// <summary>Answers the open or save file dialog with a path.</summary>
         public static void PickFile(string path)
         {
-            Form picker = WaitFor(() => OpenForms().FirstOrDefault(f => f.GetType().Name == "DialogForm"), "file dialog", 30000);
+            // A picker that was answered may still be listed.
+            Form picker = WaitFor(() => OpenForms().LastOrDefault(f => f.GetType().Name == "DialogForm" && !Answered.Contains(f)), "file dialog", 30000);
+            Answered.Add(picker);
             Run(() =>
             {
-                var buttons = All(picker).OfType<Button>().ToList();
-                if (path == null)
-                {
-                    buttons.Single(b => b.Text == "Cancel").PerformClick();
-                    return;
-                }
                 All(picker).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = path;
-                buttons.Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                All(picker).OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });
         }
 
@@ -147,7 +170,7 @@ namespace assistant_tool_v2.Tests
         {
             Port = port;
             errLog = Path.GetFullPath(port + ".log");
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LoggerStub.exe");
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "LoggerStub.exe");
             socat = Process.Start(new ProcessStartInfo("socat",
                 $"pty,link={port},raw,echo=0 \"EXEC:mono {exe} --port {port} {options}\"")
             { UseShellExecute = false, RedirectStandardError = true });
