@@ -38,11 +38,17 @@ namespace assistant_tool_v2.Tests
         {
             DiarogForm dialog = Ui.Open(DialogPageIndex.StartRecConfirm, "記録開始");
             Ui.Click(dialog, "startButton");
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (!Ui.Labels(dialog).Contains("記録開始しました。") && sw.ElapsedMilliseconds < 30000) Thread.Sleep(200);
-            Assert.Contains("記録開始しました。", Ui.Labels(dialog));
-            Assert.Contains("記録可能件数:1000件", Ui.Labels(dialog));
+            string labels = WaitLabel(dialog, "記録開始しました。");
+            Assert.Contains("記録開始しました。", labels);
+            Assert.Contains("記録可能件数:1000件", labels);
             Ui.Close(dialog);
+        }
+
+        static void StopRecording()
+        {
+            DiarogForm dialog = Ui.Open(DialogPageIndex.StopRecConfirm, "記録停止");
+            Ui.Click(dialog, "stopButton");
+            Ui.WaitClosed(dialog);
         }
 
         static string WaitLabel(Control dialog, string text)
@@ -122,14 +128,12 @@ namespace assistant_tool_v2.Tests
                 Assert.Equal(AppMode.Logging, MainForm.CarentAppMode);
                 Assert.Contains("> start-rec", logger.Log);
 
-                DiarogForm dialog = Ui.Open(DialogPageIndex.StopRecConfirm, "記録停止");
-                Ui.Click(dialog, "stopButton");
-                Ui.WaitClosed(dialog);
+                StopRecording();
                 Assert.Contains("> stop-rec", logger.Log);
                 // The connect sequence ran again and found the logger idle.
                 Assert.Equal(AppMode.FwUpdateMode, MainForm.CarentAppMode);
 
-                dialog = Ui.Open(DialogPageIndex.StopRecConfirm, "記録停止");
+                DiarogForm dialog = Ui.Open(DialogPageIndex.StopRecConfirm, "記録停止");
                 Assert.Equal("ロガーはすでに停止されています。", Ui.Labels(dialog));
                 Assert.Equal(AppMode.LoggerMode, MainForm.CarentAppMode);
                 Ui.Close(dialog);
@@ -160,9 +164,7 @@ namespace assistant_tool_v2.Tests
                 SetUpMeasurement();
                 StartRecording();
                 Thread.Sleep(2000);
-                DiarogForm stop = Ui.Open(DialogPageIndex.StopRecConfirm, "記録停止");
-                Ui.Click(stop, "stopButton");
-                Ui.WaitClosed(stop);
+                StopRecording();
 
                 SerialController.PortOpen();
                 SerialController.PortWriteLine("get-sensor-data-saved-count");
@@ -229,9 +231,7 @@ namespace assistant_tool_v2.Tests
                 SetUpMeasurement();
                 StartRecording();
                 Thread.Sleep(1000);
-                DiarogForm stop = Ui.Open(DialogPageIndex.StopRecConfirm, "記録停止");
-                Ui.Click(stop, "stopButton");
-                Ui.WaitClosed(stop);
+                StopRecording();
 
                 DiarogForm dialog = Ui.Open(DialogPageIndex.sensorLogErase, "センサログ消去");
                 Ui.Click(dialog, "startButton");
