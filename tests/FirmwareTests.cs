@@ -55,14 +55,16 @@ namespace assistant_tool_v2.Tests
         }
 
         /// <summary>
-        /// Waits for the update to end as it does on success: the dialog closes and the program is
-        /// unconnected. (Under Mono the completion message box, shown after the dialog is
-        /// disposed, closes with it.)
+        /// Waits for the update to end as it does on success: the completion box, then the dialog
+        /// closes, the program is unconnected and its connect button opens 端末選択 again.
         /// </summary>
         static void WaitUpdated(DiarogForm dialog)
         {
-            Ui.WaitClosed(dialog, 120000);
+            Assert.Equal("アップデート完了: ファームウェアアップデートが完了しました。", Ui.MessageBox(120000));
+            Ui.WaitClosed(dialog);
             Assert.Equal(AppMode.UnConnected, MainForm.CarentAppMode);
+            Ui.Click(Ui.Form, "connectButton");
+            Ui.Close(Ui.WaitDialog("端末選択"));
         }
 
         [Fact]
@@ -80,6 +82,29 @@ namespace assistant_tool_v2.Tests
                 File.Delete(path);
                 Assert.Contains($"firmware received: 3000 bytes, MD5 {Md5(firmware)}", logger.Log);
                 Assert.Contains("BL> 1", logger.Log);
+            }
+        }
+
+        [Fact]
+        public void UpdateCanBeStartedAgainAfterTheFileChoiceWasCancelled()
+        {
+            using (var logger = new Logger("COM33"))
+            {
+                Ui.Connect(logger);
+                Ui.Click(Ui.Form, "fwUpdateButton");
+                DiarogForm dialog = Ui.WaitDialog("ファームウェアアップデート");
+                Ui.PickFile(null);
+                Assert.Equal("アップデート中止: ファームウェアアップデートを中止しました。", Ui.MessageBox());
+                Ui.WaitClosed(dialog);
+
+                byte[] firmware = Firmware(2000);
+                string path = Sgbl(firmware);
+                Ui.Click(Ui.Form, "fwUpdateButton");
+                dialog = Ui.WaitDialog("ファームウェアアップデート");
+                Ui.PickFile(path);
+                WaitUpdated(dialog);
+                File.Delete(path);
+                Assert.Contains($"firmware received: 2000 bytes, MD5 {Md5(firmware)}", logger.Log);
             }
         }
 

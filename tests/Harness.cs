@@ -136,7 +136,7 @@ namespace assistant_tool_v2.Tests
             WaitClosed(Open(DialogPageIndex.ConnectionSequence, "接続中..."));
         }
 
-        /// <summary>Answers the open or save file dialog with a path.</summary>
+        /// <summary>Answers the open or save file dialog with a path, or cancels it when path is null.</summary>
         public static void PickFile(string path)
         {
             // A picker that was answered may still be listed.
@@ -144,6 +144,11 @@ namespace assistant_tool_v2.Tests
             Answered.Add(picker);
             Run(() =>
             {
+                if (path == null)
+                {
+                    All(picker).OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
+                    return;
+                }
                 All(picker).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = path;
                 All(picker).OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });

@@ -32,7 +32,10 @@ namespace assistant_tool_v2.Diarogs
 
             MessageBox.Show(@"ファームウェアアップデートを中止しました。", "アップデート中止", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             DiarogForm.DialogUnclosable = false;
-            ParentForm?.Dispose();
+            // Load runs while Mono is still creating the dialog's window. Disposing it here makes
+            // Mono raise Load again on the disposed page and leaves ShowDialog on a disposed form,
+            // so the dialog is disposed once it has finished loading.
+            BeginInvoke(new MethodInvoker(() => ParentForm?.Dispose()));
         }
 
         private void updateBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
@@ -171,9 +174,11 @@ namespace assistant_tool_v2.Diarogs
                     {
                         MainForm.mainForm.AppModeSelect(AppMode.UnConnected);
                         DiarogForm.DialogUnclosable = false;
-                        ParentForm?.Dispose();
 
+                        // The box is shown while the dialog still stands: under Mono a box opened
+                        // after its dialog is disposed stays modal but unseen.
                         MessageBox.Show("ファームウェアアップデートが完了しました。", "アップデート完了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        ParentForm?.Dispose();
                         return;
                     }
                     ParentForm?.Dispose();
