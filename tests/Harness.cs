@@ -136,7 +136,7 @@ namespace assistant_tool_v2.Tests
             WaitClosed(Open(DialogPageIndex.ConnectionSequence, "接続中..."));
         }
 
-        /// <summary>Answers the open or save file dialog with a path, or cancels it when path is null.</summary>
+        /// <summary>Answers the open or save file dialog with a path (null cancels it).</summary>
         public static void PickFile(string path)
         {
             // A picker that was answered may still be listed.
@@ -144,13 +144,14 @@ namespace assistant_tool_v2.Tests
             Answered.Add(picker);
             Run(() =>
             {
+                var buttons = All(picker).OfType<Button>().ToList();
                 if (path == null)
                 {
-                    All(picker).OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
+                    buttons.Single(b => b.Text == "Cancel").PerformClick();
                     return;
                 }
                 All(picker).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = path;
-                All(picker).OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                buttons.Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });
         }
 
