@@ -191,14 +191,14 @@ namespace assistant_tool_v2 {
                         temp_str += "04";
 
                         // シングルタップ検出しきい値
-                        if(thre > 0) {
+                        if(thre >= 0) {
                             // Threshold steps are 62.5 and the value is floored, so 200 gives 3
-                            // ("03"). A value of zero or less adds no byte even though the length
-                            // byte still says "04".
+                            // ("03"). A negative value adds no byte even though the length byte
+                            // still says "04".
                             temp_str += ((int)Math.Floor(thre / 62.5)).ToString("X2");
                         }
                         // シングルタップ検出時間
-                        if(time > 0) {
+                        if(time >= 0) {
                             // Time steps are 0.625 and the value is floored, so 10 gives 16
                             // ("10").
                             temp_str += ((int)Math.Floor(time / 0.625)).ToString("X2");
@@ -230,11 +230,11 @@ namespace assistant_tool_v2 {
                         temp_str += "04";
 
                         // 自由落下検出しきい値
-                        if(thre > 0) {
+                        if(thre >= 0) {
                             temp_str += ((int)Math.Floor(thre / 62.5)).ToString("X2");
                         }
                         // 自由落下検出時間
-                        if(time > 0) {
+                        if(time >= 0) {
                             // Free-fall time steps are 5, so 100 gives "14".
                             temp_str += ((int)Math.Floor(time / 5)).ToString("X2");
                         }
@@ -286,9 +286,9 @@ namespace assistant_tool_v2 {
 
 
 
-                    // A zero threshold adds no bytes even though the length byte already says
-                    // "04", so later fields shift.
-                    if(startTre > 0) {
+                    // A zero threshold is written as "0000", so both thresholds always fill the
+                    // four bytes that the length byte announces.
+                    if(startTre >= 0) {
                         int temp_int = 0;
                         string temp_threshold = string.Empty;
 
@@ -312,7 +312,7 @@ namespace assistant_tool_v2 {
 
                     }
 
-                    if(endTre > 0) {
+                    if(endTre >= 0) {
                         int temp_int = 0;
                         string temp_threshold = string.Empty;
                         foreach(KeyValuePair<string, double> kvp in LigthThreshold) {
@@ -394,7 +394,7 @@ namespace assistant_tool_v2 {
             string[] tempList = lengthSplit(configString, 2);
 
 
-            // An unrecognised token reaches default without moving i, so the loop never ends. A
+            // An unrecognised block is skipped by its length byte, three tokens after its ID. A
             // string that ends inside a block throws IndexOutOfRange.
             for(int i = 4; i < tempList.Length;) {
                 switch(tempList[i]) {
@@ -452,15 +452,9 @@ namespace assistant_tool_v2 {
                                 MainForm.axisSensor.tapTimeNumericUpDown.Value = int.Parse(tempList[i], System.Globalization.NumberStyles.AllowHexSpecifier) * 0.625M;
                                 i += 1;
 
-                                if((int.Parse(tempList[i], System.Globalization.NumberStyles.AllowHexSpecifier) & 0x04) == 0x04) {
-                                    MainForm.axisSensor.axisXCheckBox.Checked = true;
-                                }
-                                if((int.Parse(tempList[i], System.Globalization.NumberStyles.AllowHexSpecifier) & 0x02) == 0x02) {
-                                    MainForm.axisSensor.axisYCheckBox.Checked = true;
-                                }
-                                if((int.Parse(tempList[i], System.Globalization.NumberStyles.AllowHexSpecifier) & 0x01) == 0x01) {
-                                    MainForm.axisSensor.axisZCheckBox.Checked = true;
-                                }
+                                MainForm.axisSensor.axisXCheckBox.Checked = (int.Parse(tempList[i], System.Globalization.NumberStyles.AllowHexSpecifier) & 0x04) == 0x04;
+                                MainForm.axisSensor.axisYCheckBox.Checked = (int.Parse(tempList[i], System.Globalization.NumberStyles.AllowHexSpecifier) & 0x02) == 0x02;
+                                MainForm.axisSensor.axisZCheckBox.Checked = (int.Parse(tempList[i], System.Globalization.NumberStyles.AllowHexSpecifier) & 0x01) == 0x01;
 
 
                                 i += 2;
@@ -565,6 +559,7 @@ namespace assistant_tool_v2 {
 
 
                     default:
+                        i += 4 + int.Parse(tempList[i + 3], System.Globalization.NumberStyles.AllowHexSpecifier);
                         break;
                 }
 

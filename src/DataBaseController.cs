@@ -110,8 +110,8 @@ namespace assistant_tool_v2 {
                     }
 
                     // Field values keep their leading space, so the case labels include it. The
-                    // loop stops before the last field. An unknown tag does not move i, so that
-                    // line never finishes.
+                    // loop stops before the last field. An unknown tag is passed over one field at
+                    // a time.
                     for(int i = 1; i < (tempArray.Length - 1);) {
 
                         switch(tempArray[i]) {
@@ -134,7 +134,8 @@ namespace assistant_tool_v2 {
                                 break;
                             case " 0130":  //加速度イベント
 
-                                string tempStr = string.Empty;
+                                // An unknown event code is stored as empty text.
+                                string tempStr = "''";
 
                                 if(tempArray[i + 1] == " 01") {
                                     tempStr = "\"\"\"シングルタップ\"\"\"";
@@ -163,7 +164,7 @@ namespace assistant_tool_v2 {
 
                             case " 0210":  //照度イベント開始
 
-                                string luxStr = string.Empty;
+                                string luxStr = "''";
 
                                 if(tempArray[i + 1] == " 01") {
                                     luxStr = "\"\"\"高照度検出\"\"\"";
@@ -181,7 +182,7 @@ namespace assistant_tool_v2 {
 
                             case " 0220":  //照度イベント終了
 
-                                string luxStr2 = string.Empty;
+                                string luxStr2 = "''";
 
                                 if(tempArray[i + 1] == " 01") {
                                     luxStr2 = "\"\"\"高照度検出\"\"\"";
@@ -214,7 +215,7 @@ namespace assistant_tool_v2 {
 
                             case " 0400":  //磁気
 
-                                string tempStr3 = string.Empty;
+                                string tempStr3 = "''";
 
                                 if(tempArray[i + 3] == " 00") {
                                     tempStr3 = "\"\"\"検出\"\"\"";
@@ -226,7 +227,7 @@ namespace assistant_tool_v2 {
                                 i += 5;
                                 break;
                             case " 0430":  //磁気 
-                                string tempStr4 = string.Empty;
+                                string tempStr4 = "''";
 
                                 if(tempArray[i + 3] == " 00") {
                                     tempStr4 = "\"\"\"検出\"\"\"";
@@ -240,6 +241,7 @@ namespace assistant_tool_v2 {
                                 break;
 
                             default:
+                                i += 1;
                                 break;
                         }
                     }

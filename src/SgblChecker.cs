@@ -22,7 +22,7 @@ namespace assistant_tool_v2
 
         public static byte[] SbglCheck(string filePath)
         {
-            if (!filePath.Contains(".sgbl"))//ファイル拡張子確認
+            if (!filePath.EndsWith(".sgbl"))//ファイル拡張子確認
             {
                 throw new Exception("ファイルの形式が間違っています。");
             }
@@ -105,7 +105,8 @@ namespace assistant_tool_v2
             }
 
             //対象モデルかを判断
-            if (json.adaptable.Contains(devicModel) || devicModel.Contains(string.Join(", ", json.adaptable)))
+            // A model number typed in without a serial number still carries "11S-".
+            if (json.adaptable.Contains(devicModel) || json.adaptable.Contains(devicModel.Replace("11S-", "")))
                 return firmware;//成功
 
             //エラーコード作成

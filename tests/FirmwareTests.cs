@@ -184,6 +184,9 @@ namespace assistant_tool_v2.Tests
             Assert.Equal(broken, Refusal(Sgbl(firmware, changeJson: json => json.Take(json.Length - 1).Concat(new[] { (byte)' ' }).ToArray())));
             Assert.Equal("この製品のファームウェアではありません。", Refusal(Sgbl(firmware, product: "Other")));
             Assert.Equal("対象バージョンのファームウェアではありません。\n対応したファームウェアを入手してください。", Refusal(Sgbl(firmware, model: "BXE002-01")));
+            // A model that only begins the connected one, or an empty model name, is not this model.
+            Assert.Equal("対象バージョンのファームウェアではありません。\n対応したファームウェアを入手してください。", Refusal(Sgbl(firmware, model: "BXE001-0")));
+            Assert.Equal("この製品のファームウェアではありません。", Refusal(Sgbl(firmware, model: "")));
             Assert.Equal("ファイルの形式が間違っています。", Refusal(Sgbl(firmware, name: "fw.bin")));
         }
     }

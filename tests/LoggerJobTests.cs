@@ -198,6 +198,29 @@ namespace assistant_tool_v2.Tests
         }
 
         [Fact]
+        public void SensorLogImportPassesOverUnknownTagsAndEventCodes()
+        {
+            DataBaseController.BgWorker = null;
+            DataBaseController.DataBaseOpen();
+            try
+            {
+                // An acceleration event with an unknown code, then an unknown tag before a light record.
+                var import = System.Threading.Tasks.Task.Run(() => DataBaseController.SensorDataAdd(
+                    "20260801120000, 0130, 02, 00, 00\n20260801120001, 0500, 00, 00, 1234, 0200, 00, 00, C429, 00, 00\n"));
+                Assert.True(import.Wait(10000), "the import did not end");
+                string[] rows = DataBaseController.ExportDataCreate().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(2, rows.Length);
+                Assert.Equal(new[] { "\"12:00:01\"", "", "\"OPT3001\"", "\"定期計測\"", "\"定期計測\"", "100" },
+                    rows[0].Split(',').Skip(1).Take(2).Concat(rows[0].Split(',').Skip(8).Take(4)));
+                Assert.Equal(new[] { "\"12:00:00\"", "\"ADXL343\"", "\"イベント発生\"", "" }, rows[1].Split(',').Skip(1).Take(4));
+            }
+            finally
+            {
+                DataBaseController.DataBaseClose();
+            }
+        }
+
+        [Fact]
         public void OperationLogExportWritesDeviceLineHeaderAndOneRowPerLogLine()
         {
             using (var logger = new Logger("COM17"))

@@ -95,6 +95,12 @@ namespace assistant_tool_v2.Tests
                     MainForm.axisSensor.tapThresholdNumericUpDown.Value, MainForm.lightSensor.startLightThresholdNunericUpDown.Value,
                     MainForm.lightSensor.endLightThresholdNunericUpDown.Value, MainForm.lightSensor.eventEnableCheckBox.Checked,
                     MainForm.magneSensor.eventEnableCheckBox.Checked }));
+
+            // Tap axes missing from the string are cleared, and an unknown sensor's block is
+            // skipped by its length byte.
+            string xOnly = config.Replace("200A0700", "200A0400");
+            Ui.Run(() => ConfigTranslator.ConfigDecode(xOnly.Replace("04000100", "05800002AAAA04000100")));
+            Assert.Equal(xOnly, Ui.Run(() => ConfigTranslator.ConfigEncode()));
             ClearEvents();
         }
 
