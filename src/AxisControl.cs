@@ -67,6 +67,11 @@ namespace assistant_tool_v2
             // Setting the index changes the text and so runs eventSampleComboBox_TextChanged,
             // which also ticks eventEnableCheckBox.
             eventSampleComboBox.SelectedIndex = 0;
+            // The hover tips are added once here, not on every layout pass.
+            NumericUpDownAddEvent(tipsLabel, fallThresholdNumericUpDown, FallThresholdTips);
+            NumericUpDownAddEvent(tipsLabel, fallTimeNumericUpDown, FallTimeTips);
+            NumericUpDownAddEvent(tipsLabel, tapThresholdNumericUpDown, TapThresholdTips);
+            NumericUpDownAddEvent(tipsLabel, tapTimeNumericUpDown, TapTimeTips);
         }
         /// <summary>
         /// 自由落下ラジオボタン値変更イベントハンドラ
@@ -250,10 +255,6 @@ namespace assistant_tool_v2
             // BeforeTips is static, so this value is shared by every AxisControl instance. Until
             // an Enter or MouseEnter replaces it, leaving a field restores the overview.
             BeforeTips = AllTips;
-            NumericUpDownAddEvent(tipsLabel, fallThresholdNumericUpDown, FallThresholdTips);
-            NumericUpDownAddEvent(tipsLabel, fallTimeNumericUpDown, FallTimeTips);
-            NumericUpDownAddEvent(tipsLabel, tapThresholdNumericUpDown, TapThresholdTips);
-            NumericUpDownAddEvent(tipsLabel, tapTimeNumericUpDown, TapTimeTips);
         }
         /// <summary>
         /// イベント有効チェックボックス入力時Tips値切替イベントハンドラ

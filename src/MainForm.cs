@@ -181,11 +181,13 @@ namespace assistant_tool_v2
         {
             //オフライン時はタイマーを停止
             if (CarentAppMode==AppMode.UnConnected)
+            {
                 serialPortCheckTimer.Stop();
+                return;
+            }
 
-            // The timer is stopped above when unconnected, but this tick still goes on to check
-            // the port. Disconnection is detected by the port name vanishing from the system's
-            // list of port names and from the device files (Mono lists ports by path only).
+            // Disconnection is detected by the port name vanishing from the system's list of port
+            // names and from the device files (Mono lists ports by path only).
             if (SerialPort.GetPortNames().Contains(SerialController.PortName) == false && System.IO.File.Exists(SerialController.PortName) == false)
             {
                 // Stop before the message box, because a Windows Forms timer keeps ticking during
@@ -449,7 +451,7 @@ namespace assistant_tool_v2
                 Form diarog = new DiarogForm(DialogPageIndex.ConfigImport) { StartPosition = FormStartPosition.CenterParent };
                 diarog.ShowDialog();
             }
-            else if (CarentAppMode == AppMode.FwUpdateMode && double.Parse(FwVerString) >= 2.1)
+            else if (CarentAppMode == AppMode.FwUpdateMode && new Version(FwVerString) >= new Version(2, 1))
             {
                 // Items are "60分" through "10分" in a DropDownList, so after removing the unit this
                 // is one of "60", "30", "15" or "10".
@@ -608,6 +610,7 @@ namespace assistant_tool_v2
             }
             catch (Exception ex)
             {
+                SerialController.PortClose();
                 MessageBox.Show(ex.Message + "\n電源や接続状態を確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ParentForm?.Dispose();
             }
@@ -637,7 +640,7 @@ namespace assistant_tool_v2
                     //接続ボタン
                     connectButton.Enabled = true;
                     //FWバージョンによって読み書き可を設定
-                    if (double.Parse(FwVerString) > 1.1)
+                    if (new Version(FwVerString) > new Version(1, 1))
                     {
                         // LoggerMode allows config import above 1.1, while FwUpdateMode requires
                         // 2.1 or later.
@@ -677,7 +680,7 @@ namespace assistant_tool_v2
                     // The communication settings group is enabled only here, in FwUpdateMode with
                     // firmware 2.1 or later. That is the only state in which
                     // configImportButton_Click sends the offline period.
-                    if (double.Parse(FwVerString) >= 2.1)
+                    if (new Version(FwVerString) >= new Version(2, 1))
                     {
                         configImportButton.Enabled = true;//設定書き込みボタン
                         CommunicationsettingsGroupBox.Enabled = true;//通信設定

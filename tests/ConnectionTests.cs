@@ -69,6 +69,22 @@ namespace assistant_tool_v2.Tests
             }
         }
 
+        [Fact]
+        public void NoDisconnectionIsReportedWhileUnconnected()
+        {
+            Assert.NotNull(Ui.Form);
+            // As after the connect button: unconnected while the timer still runs, and the port gone.
+            Ui.Run(() =>
+            {
+                SerialController.PortName = "COM20";
+                Ui.Form.AppModeSelect(AppMode.UnConnected);
+                MainForm.serialPortCheckTimer.Start();
+            });
+            Thread.Sleep(1000);
+            Assert.False(Ui.Run(() => MainForm.serialPortCheckTimer.Enabled));
+            Assert.DoesNotContain("切断", Ui.Run(() => Application.OpenForms.Cast<Form>().Select(f => f.Text).ToArray()));
+        }
+
         /// <summary>
         /// The program itself, started as start.sh does, notices its logger going away. It runs as a
         /// process of its own, on a display of its own, because it restarts itself after the notice.

@@ -1,5 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace assistant_tool_v2.Tests
@@ -120,6 +123,17 @@ namespace assistant_tool_v2.Tests
             ClearEvents();
             // Start below end is the low-light event 02; 0.01 lx is mantissa 1, 83865.6 lx exponent B.
             Assert.EndsWith("020002" + "04" + "0100" + "FFBF", config);
+        }
+
+        [Fact]
+        public void HoverTipsAreAddedOnceHoweverOftenTheTabIsLaidOut()
+        {
+            Assert.NotNull(Ui.Form);
+            Ui.Run(() => { for (int i = 0; i < 3; i++) MainForm.axisSensor.PerformLayout(); });
+            var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance)
+                .GetValue(MainForm.axisSensor.tapThresholdNumericUpDown);
+            object mouseEnter = typeof(Control).GetField("MouseEnterEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Single(events[mouseEnter].GetInvocationList());
         }
 
         [Fact]
