@@ -98,6 +98,13 @@ namespace assistant_tool_v2.Tests
                 Assert.StartsWith("動作設定書き込み失敗: 設定にエラーがあります。", box);
                 Ui.WaitClosed(dialog);
                 Assert.DoesNotContain("set-config", logger.Log);
+
+                // Starting to record fails the same way, and the port is closed afterwards.
+                dialog = Ui.Open(DialogPageIndex.StartRecConfirm, "記録開始");
+                Ui.Click(dialog, "startButton");
+                Assert.StartsWith("記録開始失敗: 設定にエラーがあります。", Ui.MessageBox());
+                Ui.WaitClosed(dialog);
+                Assert.True(SpinWait.SpinUntil(() => !SerialController.Port.IsOpen, 5000), "the port stayed open");
             }
         }
 
@@ -266,6 +273,46 @@ namespace assistant_tool_v2.Tests
                 string reply = SerialController.PortRead("OK");
                 SerialController.PortClose();
                 Assert.StartsWith("0\r\nOK", reply);
+            }
+        }
+
+        /// <summary>
+        /// The logger goes away while a dialog talks to it: each dialog reports it and closes the port.
+        /// </summary>
+        [Fact]
+        public void EveryDialogClosesThePortWhenTheLoggerGoesAway()
+        {
+            Assert.NotNull(Ui.Form);
+            var pages = new[]
+            {
+                DialogPageIndex.ConfigImport, DialogPageIndex.StartRecConfirm, DialogPageIndex.StopRecConfirm, DialogPageIndex.PowerOff,
+                DialogPageIndex.SensorLogExport, DialogPageIndex.OperationLogExport, DialogPageIndex.sensorLogErase,
+            };
+            int port = 41;
+            foreach (var page in pages)
+            {
+                using (var logger = new Logger("COM" + port++))
+                {
+                    SerialController.PortName = logger.Port;
+                    Ui.Post(() => new DiarogForm(page) { StartPosition = FormStartPosition.CenterParent }.ShowDialog());
+                    Assert.True(SpinWait.SpinUntil(() => SerialController.Port.IsOpen, 10000));
+                    logger.Stop();
+                    Assert.StartsWith("エラー: ", Ui.MessageBox());
+                    Assert.False(SerialController.Port.IsOpen, page + " left the port open");
+                }
+            }
+            // The same during the operation log's export.
+            using (var logger = new Logger("COM" + port))
+            {
+                SerialController.PortName = logger.Port;
+                DiarogForm dialog = Ui.Open(DialogPageIndex.OperationLogExport, "動作ログ出力");
+                Ui.Click(dialog, "startButton");
+                Ui.PickFile(Path.GetFullPath("gone.csv"));
+                Assert.True(SpinWait.SpinUntil(() => SerialController.Port.IsOpen, 10000));
+                logger.Stop();
+                Assert.StartsWith("動作ログ出力失敗: ", Ui.MessageBox());
+                Assert.False(SerialController.Port.IsOpen, "the export left the port open");
+                Ui.WaitClosed(dialog);
             }
         }
 

@@ -18,9 +18,9 @@ namespace assistant_tool_v2.Diarogs
 
         private void FwUpdateButton_Click(object sender, EventArgs e)
         {
-            // The pattern is not anchored, so any text containing "11S-BXE" and three digits
-            // passes. The whole text is stored. The underscore form is rejected.
-            if (Regex.IsMatch(serialNumTextBox.Text, @"11S-BXE\d{3}(-.*|)"))
+            // The whole text must have the form "11S-BXE", three digits and an optional "-"
+            // suffix, as it is stored. The underscore form is rejected.
+            if (Regex.IsMatch(serialNumTextBox.Text, @"^11S-BXE\d{3}(-.*|)$"))
             {
                 MainForm.ModelNumber = serialNumTextBox.Text;
                 

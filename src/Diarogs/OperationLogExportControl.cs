@@ -77,6 +77,7 @@ namespace assistant_tool_v2.Diarogs
             }
             catch (Exception ex)
             {
+                SerialController.PortClose();
                 System.Windows.Forms.MessageBox.Show(ex.Message + "\n電源や接続状態を確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.ParentForm?.Dispose();
             }
@@ -231,6 +232,7 @@ namespace assistant_tool_v2.Diarogs
             }
             catch (Exception ex)
             {
+                SerialController.PortClose();
                 this.Invoke((MethodInvoker)delegate ()
                 {
                     exportProgressBar.MarqueeAnimationSpeed = 0;

@@ -62,6 +62,7 @@ namespace assistant_tool_v2.Diarogs
             }
             catch (Exception ex)
             {
+                SerialController.PortClose();
                 MessageBox.Show(ex.Message + "\n電源や接続状態を確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.ParentForm?.Dispose();
             }

@@ -53,6 +53,7 @@ namespace assistant_tool_v2.Diarogs
             }
             catch (Exception exc)
             {
+                SerialController.PortClose();
                 MessageBox.Show(exc.Message + "\n電源や接続状態を確認してください。", "エラー",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Any serial failure here closes the whole dialog. ParentForm is null when the

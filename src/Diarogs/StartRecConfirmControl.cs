@@ -47,6 +47,7 @@ namespace assistant_tool_v2.Diarogs
             }
             catch (Exception exc)
             {
+                SerialController.PortClose();
                 MessageBox.Show(exc.Message + "\n電源や接続状態を確認してください。", "エラー",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.ParentForm?.Dispose();
@@ -215,13 +216,15 @@ namespace assistant_tool_v2.Diarogs
             }
             finally
             {
+                // The port is closed first: after a failure this control is disposed, and the
+                // Invoke below then throws.
+                SerialController.PortClose();
                 // On success the cancel button, now reading OK, becomes usable again.
                 this.Invoke((MethodInvoker)(() =>
                 {
                     DiarogForm.DialogUnclosable = false;
                     canceleButton.Enabled = true;
                 }));
-                SerialController.PortClose();
             }
         }
         #endregion

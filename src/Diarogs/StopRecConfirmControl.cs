@@ -47,6 +47,7 @@ namespace assistant_tool_v2.Diarogs
             }
             catch (Exception exc)
             {
+                SerialController.PortClose();
                 MessageBox.Show(exc.Message + "\n電源や接続状態を確認してください。", "エラー",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.ParentForm?.Dispose();
