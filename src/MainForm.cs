@@ -451,7 +451,7 @@ namespace assistant_tool_v2
                 Form diarog = new DiarogForm(DialogPageIndex.ConfigImport) { StartPosition = FormStartPosition.CenterParent };
                 diarog.ShowDialog();
             }
-            else if (CarentAppMode == AppMode.FwUpdateMode && new Version(FwVerString) >= new Version(2, 1))
+            else if (CarentAppMode == AppMode.FwUpdateMode && new Version(FwVerMeajor, FwVerMinor) >= new Version(2, 1))
             {
                 // Items are "60分" through "10分" in a DropDownList, so after removing the unit this
                 // is one of "60", "30", "15" or "10".
@@ -640,7 +640,7 @@ namespace assistant_tool_v2
                     //接続ボタン
                     connectButton.Enabled = true;
                     //FWバージョンによって読み書き可を設定
-                    if (new Version(FwVerString) > new Version(1, 1))
+                    if (new Version(FwVerMeajor, FwVerMinor) > new Version(1, 1))
                     {
                         // LoggerMode allows config import above 1.1, while FwUpdateMode requires
                         // 2.1 or later.
@@ -680,7 +680,7 @@ namespace assistant_tool_v2
                     // The communication settings group is enabled only here, in FwUpdateMode with
                     // firmware 2.1 or later. That is the only state in which
                     // configImportButton_Click sends the offline period.
-                    if (new Version(FwVerString) >= new Version(2, 1))
+                    if (new Version(FwVerMeajor, FwVerMinor) >= new Version(2, 1))
                     {
                         configImportButton.Enabled = true;//設定書き込みボタン
                         CommunicationsettingsGroupBox.Enabled = true;//通信設定

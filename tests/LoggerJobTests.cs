@@ -217,8 +217,9 @@ namespace assistant_tool_v2.Tests
                 Assert.True(import.Wait(10000), "the import did not end");
                 string[] rows = DataBaseController.ExportDataCreate().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.Equal(2, rows.Length);
+                string[] light = rows[0].Split(',');
                 Assert.Equal(new[] { "\"12:00:01\"", "", "\"OPT3001\"", "\"定期計測\"", "\"定期計測\"", "100" },
-                    rows[0].Split(',').Skip(1).Take(2).Concat(rows[0].Split(',').Skip(8).Take(4)));
+                    light.Skip(1).Take(2).Concat(light.Skip(8).Take(4)));
                 Assert.Equal(new[] { "\"12:00:00\"", "\"ADXL343\"", "\"イベント発生\"", "" }, rows[1].Split(',').Skip(1).Take(4));
             }
             finally
