@@ -16,11 +16,11 @@ namespace assistant_tool_v2
 
         private static string JsonMd5;
 
-        private const int JesonHeaderLength = 4;
+        private const int JsonHeaderLength = 4;
 
-        private const int JesonMd5Length = 16;
+        private const int JsonMd5Length = 16;
 
-        public static byte[] SbglCheck(string filePath)
+        public static byte[] SgblCheck(string filePath)
         {
             if (!filePath.EndsWith(".sgbl"))//ファイル拡張子確認
             {
@@ -29,19 +29,19 @@ namespace assistant_tool_v2
 
             UpDateFile = File.ReadAllBytes(filePath);//ファイル読み込み
 
-            byte[] Bytes = new byte[JesonHeaderLength];//バイト列の作成
+            byte[] Bytes = new byte[JsonHeaderLength];//バイト列の作成
 
-            Array.Copy(UpDateFile, 0, Bytes, 0, JesonHeaderLength);//ヘッダの情報を取り出し
+            Array.Copy(UpDateFile, 0, Bytes, 0, JsonHeaderLength);//ヘッダの情報を取り出し
             JsonLength = BitConverter.ToInt32(Bytes, 0);//jsonの長さに加工
 
-            Bytes = new byte[JesonMd5Length];//バイト列の作成
+            Bytes = new byte[JsonMd5Length];//バイト列の作成
 
-            Array.Copy(UpDateFile, JesonHeaderLength, Bytes, 0, JesonMd5Length);//md5情報の取り出し
+            Array.Copy(UpDateFile, JsonHeaderLength, Bytes, 0, JsonMd5Length);//md5情報の取り出し
             JsonMd5 = BitConverter.ToString(Bytes).Replace("-", "");//Stringに変換
 
             Bytes = new byte[JsonLength];//バイト列の作成
 
-            Array.Copy(UpDateFile, JesonHeaderLength + JesonMd5Length, Bytes, 0, JsonLength);//Jeson情報の取り出し
+            Array.Copy(UpDateFile, JsonHeaderLength + JsonMd5Length, Bytes, 0, JsonLength);//Json情報の取り出し
 
             //md5チェック
             var hash = new MD5CryptoServiceProvider();
@@ -54,9 +54,9 @@ namespace assistant_tool_v2
             }
 
             //json部分以降のファームウェアを取り出し、フォーマットのファイル末端チェック
-            var firmware = new byte[UpDateFile.Length - (JesonHeaderLength + JesonMd5Length + JsonLength)];
+            var firmware = new byte[UpDateFile.Length - (JsonHeaderLength + JsonMd5Length + JsonLength)];
 
-            Array.Copy(UpDateFile, JesonHeaderLength + JesonMd5Length + JsonLength, firmware, 0, UpDateFile.Length - (JesonHeaderLength + JesonMd5Length + JsonLength));
+            Array.Copy(UpDateFile, JsonHeaderLength + JsonMd5Length + JsonLength, firmware, 0, UpDateFile.Length - (JsonHeaderLength + JsonMd5Length + JsonLength));
             if (Bytes[Bytes.Length - 1] != 0x00)
             {
                 throw new Exception("ファイルが破損しています。");

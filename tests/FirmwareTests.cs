@@ -152,7 +152,7 @@ namespace assistant_tool_v2.Tests
             MainForm.ModelNumber = "11S-BXE001-01";
             byte[] firmware = Firmware(700);
             string path = Sgbl(firmware);
-            Assert.Equal(firmware, SgblChecker.SbglCheck(path));
+            Assert.Equal(firmware, SgblChecker.SgblCheck(path));
             File.Delete(path);
         }
 
@@ -166,7 +166,7 @@ namespace assistant_tool_v2.Tests
             {
                 try
                 {
-                    return Assert.Throws<Exception>(() => SgblChecker.SbglCheck(path)).Message;
+                    return Assert.Throws<Exception>(() => SgblChecker.SgblCheck(path)).Message;
                 }
                 finally
                 {

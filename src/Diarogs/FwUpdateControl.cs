@@ -48,7 +48,7 @@ namespace assistant_tool_v2.Diarogs
             try
             {
                 // SGBLチェックを行い、正常にチェックが完了したファイルを読み込む
-                byte[] checkedSgblFile = SgblChecker.SbglCheck((string)e.Argument);
+                byte[] checkedSgblFile = SgblChecker.SgblCheck((string)e.Argument);
                 // A null result from the check is treated as an unreadable file, and nothing is
                 // sent to the device.
                 if (checkedSgblFile == null) throw new Exception("アップデートファイルを読み込めませんでした。");
