@@ -39,15 +39,14 @@ namespace assistant_tool_v2.Diarogs
                     SerialController.PortOpen();
                     SerialController.PortWriteLine("\n");
 
-                    string isBLMode = SerialController.PortRead();
+                    string prompt = SerialController.PortRead();
                     // The bootloader prompt is checked before the generic ">" match below, because
                     // ".*>" would also match "BL >".
-                    if (isBLMode.Contains("BL >"))
+                    if (prompt.Contains("BL >"))
                     {
                         Invoke(new MethodInvoker(() =>
                         {
-                            var parentForm1 = (Diarogs.DiarogForm)ParentForm;
-                            parentForm1.ShowPage(DialogPageIndex.FwBroken);
+                            ((DiarogForm)ParentForm).ShowPage(DialogPageIndex.FwBroken);
                             // Once this page is disposed, the finally block skips its IsDisposed
                             // branch, so the page shown here takes over the dialog.
                             this.Dispose(true);
@@ -55,20 +54,19 @@ namespace assistant_tool_v2.Diarogs
                         break;
                     }
 
-                    if (Regex.IsMatch(isBLMode, @".*>"))
+                    if (Regex.IsMatch(prompt, @".*>"))
                     {
                         SerialController.PortWriteLine("get-running-mode");
-                        string isNormalMode = SerialController.PortRead();
+                        string runningMode = SerialController.PortRead();
                         // The port is closed before branching. The Edge branch opens it again.
                         SerialController.PortClose();
 
                         // 録画中だったら 録画を停止しますか？
-                        if (isNormalMode.Contains(@"BUSY"))
+                        if (runningMode.Contains(@"BUSY"))
                         {
                             Invoke(new MethodInvoker(() =>
                             {
-                                var parentForm2 = (Diarogs.DiarogForm)ParentForm;
-                                parentForm2.ShowPage(DialogPageIndex.StopRecConfirm);
+                                ((DiarogForm)ParentForm).ShowPage(DialogPageIndex.StopRecConfirm);
                                 this.Dispose(true);
                             }));
                             break;
@@ -76,7 +74,7 @@ namespace assistant_tool_v2.Diarogs
 
 
                         // それ以外でEdgeが引っかかったら接続できたことにして「ファームウェア更新モード」へ遷移する
-                        if (isNormalMode.Contains(@"Edge"))
+                        if (runningMode.Contains(@"Edge"))
                         {
                             SerialController.PortOpen();
                             SerialController.PortWriteLine("get-childinfo");

@@ -15,8 +15,7 @@ namespace assistant_tool_v2.Diarogs
         /// </summary>
         private void fwUpdateButton_Click(object sender, EventArgs e)
         {
-            var parentForm = (Diarogs.DiarogForm)ParentForm;
-            parentForm.ShowPage(DialogPageIndex.FwBrokenEnterSerial);
+            ((DiarogForm)ParentForm).ShowPage(DialogPageIndex.FwBrokenEnterSerial);
             this.Dispose(true);
         }
 

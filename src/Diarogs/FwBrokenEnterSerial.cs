@@ -24,8 +24,7 @@ namespace assistant_tool_v2.Diarogs
             {
                 MainForm.ModelNumber = serialNumTextBox.Text;
                 
-                var parentForm = (Diarogs.DiarogForm)ParentForm;
-                parentForm.ShowPage(DialogPageIndex.FwUpdate);
+                ((DiarogForm)ParentForm).ShowPage(DialogPageIndex.FwUpdate);
                 this.Dispose(true);
                 return;
             }
