@@ -131,7 +131,7 @@ namespace assistant_tool_v2
                     tapThresholdNumericUpDown.Value = 2000;
                     // 6.25 is 10 steps of 0.625. The tap presets differ only in threshold and
                     // always turn on all three axes.
-                    tapTimeNumericUpDown.Value = (decimal)6.25;
+                    tapTimeNumericUpDown.Value = 6.25M;
                     axisXCheckBox.Checked = true;
                     axisYCheckBox.Checked = true;
                     axisZCheckBox.Checked = true;
@@ -139,7 +139,7 @@ namespace assistant_tool_v2
                 case "シングルタップ 衝撃強度：中":
                     singleTapRadioButton.Checked = true;
                     tapThresholdNumericUpDown.Value = 4000;
-                    tapTimeNumericUpDown.Value = (decimal)6.25;
+                    tapTimeNumericUpDown.Value = 6.25M;
                     axisXCheckBox.Checked = true;
                     axisYCheckBox.Checked = true;
                     axisZCheckBox.Checked = true;
@@ -147,7 +147,7 @@ namespace assistant_tool_v2
                 case "シングルタップ 衝撃強度：強":
                     singleTapRadioButton.Checked = true;
                     tapThresholdNumericUpDown.Value = 8000;
-                    tapTimeNumericUpDown.Value = (decimal)6.25;
+                    tapTimeNumericUpDown.Value = 6.25M;
                     axisXCheckBox.Checked = true;
                     axisYCheckBox.Checked = true;
                     axisZCheckBox.Checked = true;

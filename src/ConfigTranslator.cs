@@ -290,7 +290,6 @@ namespace assistant_tool_v2 {
                     // four bytes that the length byte announces.
                     if(startTre >= 0) {
                         int temp_int = 0;
-                        string temp_threshold = string.Empty;
 
                         // Entries are walked in insertion order, so the first range whose top is
                         // at least the value picks the exponent; temp_int counts the same steps. A
@@ -302,9 +301,7 @@ namespace assistant_tool_v2 {
                                 // bytes are reversed. Example: 100 lux fails keys 0 to 1 and
                                 // matches "2" (163.8), 100/0.04 = 2500 = 9C4, giving "29C4" and
                                 // then "C429".
-                                temp_threshold = string.Join("", ConfigTranslator.lengthSplit(kvp.Key + ((int)Math.Floor(startTre / (0.01 * Math.Pow(2, temp_int)))).ToString("X3"), 2).Reverse());
-
-                                temp_str += temp_threshold;
+                                temp_str += string.Join("", lengthSplit(kvp.Key + ((int)Math.Floor(startTre / (0.01 * Math.Pow(2, temp_int)))).ToString("X3"), 2).Reverse());
                                 break;
                             }
                             temp_int += 1;
@@ -314,12 +311,9 @@ namespace assistant_tool_v2 {
 
                     if(endTre >= 0) {
                         int temp_int = 0;
-                        string temp_threshold = string.Empty;
                         foreach(KeyValuePair<string, double> kvp in LigthThreshold) {
                             if(endTre <= kvp.Value) {
-                                temp_threshold = string.Join("", ConfigTranslator.lengthSplit(kvp.Key + ((int)Math.Floor(endTre / (0.01 * Math.Pow(2, temp_int)))).ToString("X3"), 2).Reverse());
-
-                                temp_str += temp_threshold;
+                                temp_str += string.Join("", lengthSplit(kvp.Key + ((int)Math.Floor(endTre / (0.01 * Math.Pow(2, temp_int)))).ToString("X3"), 2).Reverse());
                                 break;
                             }
                             temp_int += 1;

@@ -156,7 +156,7 @@ namespace assistant_tool_v2.Diarogs
             {
                 Invoke(new MethodInvoker(() =>
                 {
-                    MessageBox.Show($@"{ex.Message}", "アップデートエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "アップデートエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }));
             }
             finally

@@ -39,8 +39,7 @@ namespace assistant_tool_v2.Diarogs
                 // An empty line is sent ahead of the running-mode query.
                 SerialController.PortWriteLine("\n");
                 SerialController.PortWriteLine("get-running-mode");
-                string runningMode;
-                runningMode = SerialController.PortRead();
+                string runningMode = SerialController.PortRead();
                 SerialController.PortClose();
                 if (runningMode.Contains("BUSY"))
                 {

@@ -33,8 +33,7 @@ namespace assistant_tool_v2.Diarogs
                 SerialController.PortOpen();
                 SerialController.PortWriteLine("\n");
                 SerialController.PortWriteLine("get-running-mode");
-                string runningMode;
-                runningMode = SerialController.PortRead();
+                string runningMode = SerialController.PortRead();
                 SerialController.PortClose();
                 if (runningMode.Contains("BUSY"))
                 {
@@ -136,12 +135,12 @@ namespace assistant_tool_v2.Diarogs
                     SerialController.PortRead("OK");
 
                     //定期計測の秒数算出
-                    int mSec = (int)((decimal)freeCount * MainForm.mainForm.measureIntervalNumericUpDown.Value % 1000);
+                    int mSec = (int)(freeCount * MainForm.mainForm.measureIntervalNumericUpDown.Value % 1000);
                     // freeCount × interval is treated as milliseconds and split into whole seconds
                     // plus the remaining milliseconds. Example: 3 records × 1500 gives 4500, which
                     // is 4 s and 500 ms. A quotient beyond int range makes the cast throw
                     // OverflowException, which the catch reports.
-                    int Sec = (int)((decimal)freeCount * MainForm.mainForm.measureIntervalNumericUpDown.Value / 1000);
+                    int Sec = (int)(freeCount * MainForm.mainForm.measureIntervalNumericUpDown.Value / 1000);
                     // TimeSpan carries seconds above 59 into minutes, hours and days. Example:
                     // 90061 s shows as 1日と1時間1分1秒.
                     TimeSpan ts = new TimeSpan(0, 0, 0, Sec, mSec);

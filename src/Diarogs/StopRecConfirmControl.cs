@@ -32,8 +32,7 @@ namespace assistant_tool_v2.Diarogs
                 SerialController.PortOpen();
                 SerialController.PortWriteLine("\n");
                 SerialController.PortWriteLine("get-running-mode");
-                string runningMode;
-                runningMode = SerialController.PortRead();
+                string runningMode = SerialController.PortRead();
                 SerialController.PortClose();
                 // Here a reply containing "Logger" means recording has already stopped, so only OK
                 // is offered.
