@@ -120,9 +120,9 @@ namespace assistant_tool_v2 {
                                 // Each axis value is a signed 16-bit little-endian count.
                                 // Multiplying by 3.9 mg and 9.8 gives m/s^2, e.g. 0x0100 = 256
                                 // gives about 9.8.
-                                double CountX = (double)(Int16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 5].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier) * 3.9 * 9.8 / 1000);
-                                double CountY = (double)(Int16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 6].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier) * 3.9 * 9.8 / 1000);
-                                double CountZ = (double)(Int16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 7].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier) * 3.9 * 9.8 / 1000);
+                                double CountX = Int16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 5].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier) * 3.9 * 9.8 / 1000;
+                                double CountY = Int16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 6].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier) * 3.9 * 9.8 / 1000;
+                                double CountZ = Int16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 7].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier) * 3.9 * 9.8 / 1000;
 
 
                                 // The text values are spliced into the SQL as literals, so they
@@ -145,17 +145,15 @@ namespace assistant_tool_v2 {
 
                                 InsertAxis(dataCount, "\"\"\"ADXL343\"\"\"", "\"\"\"イベント発生\"\"\"", tempStr);
 
-                                tempStr = string.Empty;
-                                
                                 i += 3;
                                 break;
                             case " 0200":  //照度定時
 
-                                UInt16 temp_threshold = UInt16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 3].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier);
+                                UInt16 rawLux = UInt16.Parse(String.Join("", ConfigTranslator.lengthSplit(tempArray[i + 3].Replace(" ", ""), 2).Reverse()), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                                 // Same exponent and mantissa layout as the light thresholds in the
                                 // configuration.
-                                double lux = 0.01 * Math.Pow(2, temp_threshold >> 12) * (temp_threshold & 0x0fff);
+                                double lux = 0.01 * Math.Pow(2, rawLux >> 12) * (rawLux & 0x0fff);
                                 
                                 InsertLight(dataCount, "\"\"\"OPT3001\"\"\"", "\"\"\"定期計測\"\"\"", "\"\"\"定期計測\"\"\"", Math.Round(lux));
 
@@ -175,8 +173,6 @@ namespace assistant_tool_v2 {
 
                                 InsertLight(dataCount, "\"\"\"OPT3001\"\"\"", "\"\"\"イベント開始\"\"\"", luxStr);
 
-                                luxStr = string.Empty;
-
                                 i += 3;
                                 break;
 
@@ -192,8 +188,6 @@ namespace assistant_tool_v2 {
 
 
                                 InsertLight(dataCount, "\"\"\"OPT3001\"\"\"", "\"\"\"イベント終了\"\"\"", luxStr2);
-
-                                luxStr2 = string.Empty;
 
                                 i += 3;
                                 break;
@@ -279,11 +273,9 @@ namespace assistant_tool_v2 {
         }
 
         public static string DumpQuery(this SQLiteDataReader reader) {
-            int i = 0;
             var sb = new StringBuilder();
             while(reader.Read()) {
                 sb.AppendLine(string.Join(",", Enumerable.Range(0, reader.FieldCount).Select(x => reader.GetValue(x))));
-                i++;
             }
 
             return sb.ToString();
