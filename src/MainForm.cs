@@ -285,12 +285,11 @@ namespace assistant_tool_v2
             if (e.Index == tab_sender.TabCount-1)
             {
 
-                System.Drawing.Brush C_aliceBlue = System.Drawing.Brushes.AliceBlue;
                 System.Drawing.Rectangle R = tab_sender.GetTabRect(e.Index);
                 // The strip to the right of the last tab is painted on a separate Graphics taken
                 // from the control's handle, and it is disposed before leaving the block.
                 System.Drawing.Graphics g2 = System.Drawing.Graphics.FromHwnd(tab_sender.Handle);
-                g2.FillRectangle(C_aliceBlue, R.Right, R.Top, tab_sender.Width- R.Right, R.Height);
+                g2.FillRectangle(Brushes.AliceBlue, R.Right, R.Top, tab_sender.Width- R.Right, R.Height);
                 //背景で引けなかった線
                 g2.DrawLine(roundPen, R.Right, R.Top, R.Right, R.Bottom);
                 roundPen.Width = 10;
@@ -345,7 +344,7 @@ namespace assistant_tool_v2
             int _1Time_GetSumple_ms = 4;//1サンプルをパケット取得する時間を4msとして取得
             // Sum of the per-sensor lower limits of the checked sensors: 10, 125, 12 and 5, so at
             // most 152. It becomes the NumericUpDown minimum, and 0 means no sensor is checked.
-            int senserMonita1Class_UsingLimitMax = 0;//定期測定可能な一番数値をはいているテキストボックスの取得
+            int sensor_minimum_time = 0;//定期測定可能な一番数値をはいているテキストボックスの取得
 
             //定期計測ボタンの生死を見て測定可能な最低時間を取得
             measureIntervalNumericUpDown.Enabled = true;
@@ -354,25 +353,25 @@ namespace assistant_tool_v2
             if (axisSensor.scheduleMeasurCheckBox.Checked == true)
             {
                 _1Time_GetSumple_ms += 12;//各センサーのクラスのサンプル幅を加算
-                senserMonita1Class_UsingLimitMax += 10;//定期測定可能な上限値取得
+                sensor_minimum_time += 10;//定期測定可能な上限値取得
             }
             //明るさセンサーの書き込みチェック状態で最小測定時間の増加量が変わる
             if (lightSensor.scheduleMeasurCheckBox.Checked == true)
             {
                 _1Time_GetSumple_ms += 8;
-                senserMonita1Class_UsingLimitMax += 125;
+                sensor_minimum_time += 125;
             }
             //温湿度センサーの書き込みチェック状態で最小測定時間の増加量が変わる
             if (tempHumSensor.scheduleMeasurCheckBox.Checked == true)
             {
                 _1Time_GetSumple_ms += 8;
-                senserMonita1Class_UsingLimitMax += 12;
+                sensor_minimum_time += 12;
             }
             //磁気センサーの書き込みチェック状態で最小測定時間の増加量が変わる
             if (magneSensor.scheduleMeasurCheckBox.Checked == true)
             {
                 _1Time_GetSumple_ms += 8;
-                senserMonita1Class_UsingLimitMax += 5;
+                sensor_minimum_time += 5;
             }
 
             
@@ -384,15 +383,15 @@ namespace assistant_tool_v2
             int measure_minimum_time = (400 / ((256 / _1Time_GetSumple_ms) * 2)) + 1;
 
             //測定感覚が最小値を下回っていないか
-            if (cyclicMeasureCheckBox.Checked == true && measure_minimum_time > senserMonita1Class_UsingLimitMax)
+            if (cyclicMeasureCheckBox.Checked == true && measure_minimum_time > sensor_minimum_time)
             {
                 measureIntervalLimitLabel.Text = "（" + measure_minimum_time.ToString() + "～3600000msの範囲）";
                 measureIntervalNumericUpDown.Minimum = measure_minimum_time;
             }
             else
             {
-                measureIntervalLimitLabel.Text = "（" + senserMonita1Class_UsingLimitMax.ToString() + "～3600000msの範囲）";
-                measureIntervalNumericUpDown.Minimum = senserMonita1Class_UsingLimitMax;
+                measureIntervalLimitLabel.Text = "（" + sensor_minimum_time.ToString() + "～3600000msの範囲）";
+                measureIntervalNumericUpDown.Minimum = sensor_minimum_time;
             }
 
             //最低計測時間は5ms
@@ -403,7 +402,7 @@ namespace assistant_tool_v2
             }
 
             //全定期計測チェックボックスがオフの場合
-            if (senserMonita1Class_UsingLimitMax == 0)
+            if (sensor_minimum_time == 0)
             {
                 //値の操作を不可にする
                 measureIntervalNumericUpDown.Enabled = false;

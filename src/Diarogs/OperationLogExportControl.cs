@@ -210,9 +210,9 @@ namespace assistant_tool_v2.Diarogs
                             {
                                 // The whole file, including the Japanese column names, is written
                                 // in Shift-JIS.
-                                System.IO.StreamWriter debugStreamWriter = new System.IO.StreamWriter(file, Encoding.GetEncoding("Shift-JIS"));
-                                debugStreamWriter.Write(deviceInfo + csvHeader + getLogText);
-                                debugStreamWriter.Close();
+                                System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(file, Encoding.GetEncoding("Shift-JIS"));
+                                streamWriter.Write(deviceInfo + csvHeader + getLogText);
+                                streamWriter.Close();
                                 file.Close();
                             }
                         }
