@@ -425,7 +425,7 @@ namespace assistant_tool_v2 {
                     case "01":   //加速度
 
                         i += 1;
-                        if(tempList[i] == "80") {
+                        if(tempList[i] == ScheduleMeasure["Use"]) {
                             MainForm.axisSensor.scheduleMeasurCheckBox.Checked = true;
                         }
 
@@ -472,7 +472,7 @@ namespace assistant_tool_v2 {
                     case "02":
 
                         i += 1;
-                        if(tempList[i] == "80") {
+                        if(tempList[i] == ScheduleMeasure["Use"]) {
                             MainForm.lightSensor.scheduleMeasurCheckBox.Checked = true;
                         }
 
@@ -528,7 +528,7 @@ namespace assistant_tool_v2 {
                     case "03":
 
                         i += 1;
-                        if(tempList[i] == "80") {
+                        if(tempList[i] == ScheduleMeasure["Use"]) {
                             MainForm.tempHumSensor.scheduleMeasurCheckBox.Checked = true;
                         }
 
@@ -539,7 +539,7 @@ namespace assistant_tool_v2 {
 
                         i += 1;
 
-                        if(tempList[i] == "80") {
+                        if(tempList[i] == ScheduleMeasure["Use"]) {
                             MainForm.magneSensor.scheduleMeasurCheckBox.Checked = true;
                         }
 
